@@ -119,18 +119,22 @@ namespace hadeeth
                     oleDbCommand1.Parameters[7].Value = 23;
                 // Remembered so the next new entry opens with the same source book.
                 ind4 = refrence.SelectedIndex;  
-                // When a class box is empty its parameter is not set and keeps its previous value.
-                // Before any insert that value is the designer default of "0"; after an insert it
-                // is whatever the last insert used.
+                // An empty class box stores 0, the designer default of these parameters.
                 if (class1.Text != "")
 
                     oleDbCommand1.Parameters[8].Value = int.Parse(class1.Text);
+                else
+                    oleDbCommand1.Parameters[8].Value = 0;
                 if (class2.Text != "")
 
                     oleDbCommand1.Parameters[9].Value = int.Parse(class2.Text.Trim());
+                else
+                    oleDbCommand1.Parameters[9].Value = 0;
                 if (class3.Text != "")
 
                     oleDbCommand1.Parameters[10].Value = int.Parse(class3.Text.Trim());
+                else
+                    oleDbCommand1.Parameters[10].Value = 0;
                 oleDbCommand1.CommandText = "insert into thadith(hadith,classid,refid,num,page,subid1,subid2,subid3,classnumber1,classnumber2,classnumber3) values(@p1,@p2,@p3,@p4,@p5,@p6,@p7,@p8,@p9,@p10,@p11)";
                 oleDbCommand1.ExecuteNonQuery();
                 MessageBox.Show("تم إدخال الحديث", "", MessageBoxButtons.OK, MessageBoxIcon.Information);
@@ -398,6 +402,8 @@ namespace hadeeth
                 read = comm.ExecuteReader();
                 for (int i = 0; i < depth; i++)
                     read.Read();
+                // The reader now stands on the row shown, so next must not re-run the query.
+                isfirst = false;
             }
 
             seq.Text = read.GetInt32(8).ToString();
@@ -554,7 +560,7 @@ namespace hadeeth
 
         /// <summary>
         /// Jumps to the row with the highest id from maxs and sets depth from the row count. In
-        /// browse mode depth is set to the count, so with 10 rows depth becomes 10.
+        /// both modes depth is set to the count, so with 10 rows depth becomes 10.
         /// </summary>
         private void last_Click(object sender, EventArgs e)
         {
@@ -570,10 +576,7 @@ namespace hadeeth
             read2 = comm2.ExecuteReader();
             read2.Read();
             int maxx = read2.GetInt32(0);
-            if (search.mystring == "")
-                depth = maxx;
-            else
-                depth = maxx - 4;
+            depth = maxx;
             label12.Text = maxx.ToString();
             // The row is fetched by the max id, not by position, so it is found even when depth
             // and id differ.

@@ -649,11 +649,10 @@ namespace hadeeth
                     {
                         this.cond = this.cond + " and page= " + NumberLiteral(this.pnum.Text);
                     }
-                    // Unlike the main search, this loop maps every checked source to its index
-                    // plus one, with no offset from position 15 onward.
+                    // Sources map to refids as in the main search: index+1 below 15, index+2 on.
                     for (i = 0; i < this.cl1.CheckedItems.Count; i++)
                     {
-                        this.ind = this.cl1.CheckedIndices[i] + 1;
+                        this.ind = this.cl1.CheckedIndices[i] < 15 ? this.cl1.CheckedIndices[i] + 1 : this.cl1.CheckedIndices[i] + 2;
                         this.cond1 = this.cond1 + " refid=" + this.ind;
                         if (i < (this.cl1.CheckedItems.Count - 1))
                         {
