@@ -100,7 +100,7 @@ namespace hadeeth.Tests
                 {
                     seen.Add(form);
                     if (boxes.Count > 0)
-                        messages.Add((string)form.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form));
+                        messages.Add((string)Field(form, "msgbox_text"));
                     else if (onDialog != null)
                         onDialog(form);
                     form.DialogResult = DialogResult.OK;
