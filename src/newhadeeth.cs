@@ -412,7 +412,6 @@ namespace hadeeth
             page.Text = read.GetInt32(4).ToString();
             refrence.Text = read.GetString(1);
             sub1.Text = read.GetString(5);
-            sub1.SelectedItem = read.GetString(5);
             try
             {
                 ii = hadithtext.Find(search.selected, RichTextBoxFinds.None);
@@ -931,6 +930,7 @@ namespace hadeeth
             richTextBox1.AppendText(hadithtext.Text+"\r\n\r\n");
             if (printDialog1.ShowDialog() == DialogResult.OK)
             {
+                printDocument1.PrintController = new System.Drawing.Printing.StandardPrintController();
                 printDocument1.Print();  
             }
         }
@@ -1004,7 +1004,7 @@ namespace hadeeth
             richTextBox1.Text += hadithtext.Text;
             // The preview uses the same PrintDocument, so the OnBeginPrint and OnPrintPage logic
             // runs there too.
-            printPreviewDialog1.Show();
+            printPreviewDialog1.ShowDialog();
             printPreviewDialog1.BringToFront();
         }
 

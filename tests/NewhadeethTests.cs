@@ -1,4 +1,5 @@
 using System;
+using System.Diagnostics;
 using System.Drawing.Printing;
 using System.IO;
 using System.Linq;
@@ -38,6 +39,9 @@ namespace hadeeth.Tests
             Assert.AreEqual("3", Text(form, "label12"));
             Click(form, "pre");
             AssertShows(form, "2", "نص تجريبي ثان");
+            Assert.AreEqual("الصيام", Text(form, "sub1"));
+            Modal(() => Click(form, "button3"));
+            Assert.AreEqual(5L, Sql("select subid1 from thadith where id=2"));
             Click(form, "pre");
             AssertShows(form, "1", "نص تجريبي أول");
             Assert.IsFalse(Get<Button>(form, "pre").Enabled);
@@ -157,8 +161,11 @@ namespace hadeeth.Tests
             Assert.IsFalse(Get<Button>(form, "next").Enabled);
         }
 
+        /// <summary>Waits until the printer stand-in's queue is empty, then counts the PDFs it wrote.</summary>
         private static int Pdfs()
         {
+            for (int i = 0; i < 150 && Process.Start(new ProcessStartInfo("lpstat", "-o") { UseShellExecute = false, RedirectStandardOutput = true }).StandardOutput.ReadToEnd() != ""; i++)
+                Thread.Sleep(200);
             string folder = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.UserProfile), "PDF");
             return Directory.Exists(folder) ? Directory.GetFiles(folder, "*.pdf").Length : 0;
         }
@@ -172,8 +179,6 @@ namespace hadeeth.Tests
             DateTime now = DateTime.Now;
             Assert.AreEqual(new[] { now.Month + "/" + now.Day + "/" + now.Year, "", Text(form, "hadithtext") },
                 ((string[])Field(form, "lines")).Take(3).Select(line => line.Trim()));
-            for (int i = 0; i < 150 && Pdfs() == pdfs; i++)
-                Thread.Sleep(200);
             Assert.AreEqual(pdfs + 1, Pdfs(), "the printer stand-in wrote no PDF");
 
             PrintDialog dialog = (PrintDialog)Field(form, "printDialog1");
@@ -187,16 +192,30 @@ namespace hadeeth.Tests
         }
 
         [Test]
-        public void Print_preview_opens_on_the_same_document()
+        public void Print_preview_opens_on_the_same_document_again_and_again()
         {
             newhadeeth form = Open();
-            Click(form, "button5");
             PrintPreviewDialog preview = (PrintPreviewDialog)Field(form, "printPreviewDialog1");
-            Assert.IsTrue(preview.Visible);
-            Assert.AreSame(Field(form, "printDocument1"), preview.Document);
-            for (int i = 0; i < 50 && Field(form, "lines") == null; i++)
-                Application.DoEvents();
-            Assert.AreEqual(Text(form, "hadithtext"), ((string[])Field(form, "lines"))[2]);
+            for (int i = 0; i < 2; i++)
+            {
+                Form shown = null;
+                Modal(() => Click(form, "button5"), d => shown = d);
+                Assert.AreSame(preview, shown);
+                Assert.AreSame(Field(form, "printDocument1"), preview.Document);
+                Assert.AreEqual(Text(form, "hadithtext"), ((string[])Field(form, "lines"))[2]);
+            }
+        }
+
+        [Test]
+        public void Print_and_preview_each_print_only_when_asked()
+        {
+            newhadeeth form = Open();
+            int pdfs = Pdfs();
+            Modal(() => Click(form, "button5"));
+            Modal(() => Click(form, "button4"));
+            Assert.AreEqual(pdfs + 1, Pdfs(), "print after a preview");
+            Modal(() => Click(form, "button5"));
+            Assert.AreEqual(pdfs + 1, Pdfs(), "preview after a print");
         }
 
         [Test]
