@@ -167,8 +167,8 @@ namespace hadeeth
             sub2com.Connection = oleDbConnection1;
             sub3com.Connection = oleDbConnection1;
 
-            // The connection is opened here once and left open. Every handler below runs commands
-            // on it without opening it.
+            // The connection is opened here once and left open until the form closes. Every
+            // handler below runs commands on it without opening it.
             oleDbConnection1.Open();
                 comm.CommandText = query2;
                 read = comm.ExecuteReader();
@@ -294,9 +294,10 @@ namespace hadeeth
             if (search.mystring == "")
             {
                 comm4.Connection = oleDbConnection1;
-                // Fetches by id equal to depth. When no row has that id, Read returns false and
-                // the "end of results" branch runs.
-                comm4.CommandText = "select th.hadith,r.ref,th.classid,th.num,th.page,s.subject,th.subid2,th.subid3,th.id,c.class,ClassNumber1,ClassNumber2,ClassNumber3,s.id  from thadith as th,reference as r,subject as s,classify as c  where s.id=th.subid1 and r.id=th.refid and c.id=th.classid and th.id=" + depth.ToString();
+                // Fetches the first row whose id is depth or above, so ids left by deleted rows
+                // are passed over. When there is none, Read returns false and the "end of
+                // results" branch runs.
+                comm4.CommandText = "select th.hadith,r.ref,th.classid,th.num,th.page,s.subject,th.subid2,th.subid3,th.id,c.class,ClassNumber1,ClassNumber2,ClassNumber3,s.id  from thadith as th,reference as r,subject as s,classify as c  where s.id=th.subid1 and r.id=th.refid and c.id=th.classid and th.id>=" + depth.ToString() + " order by th.id";
                 read = comm4.ExecuteReader();
             }
             if (read.Read())
@@ -357,11 +358,15 @@ namespace hadeeth
                 {
                     class3.Text = "0";
                 }
+                // In browse mode depth follows the id shown.
+                if (search.mystring == "") depth = read.GetInt32(8);
                 label12.Text = depth.ToString();
             }
             else
             {
                 MessageBox.Show(" انتهت نتائج البحث", "ملاحظة", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                // No row was shown, so depth goes back to the row still showing.
+                depth--;
                 next.Enabled = false;
                 last.Enabled = false;
             }
@@ -373,9 +378,9 @@ namespace hadeeth
         }
 
         /// <summary>
-        /// Steps one row back. In browse mode the previous id is fetched directly. In search mode
-        /// the query is re-run and the reader is advanced depth times, for example three Reads to
-        /// reach the third row.
+        /// Steps one row back. In browse mode the row with the next lower id is fetched. In search
+        /// mode the query is re-run and the reader is advanced depth times, for example three Reads
+        /// to reach the third row.
         /// </summary>
         private void pre_Click(object sender, EventArgs e)
         {    
@@ -390,9 +395,12 @@ namespace hadeeth
             if (search.mystring == "")
             {
                 comm4.Connection = oleDbConnection1;
-                comm4.CommandText = "select th.hadith,r.ref,th.classid,th.num,th.page,s.subject,th.subid2,th.subid3,th.id,c.class,ClassNumber1,ClassNumber2,ClassNumber3,s.id  from thadith as th,reference as r,subject as s,classify as c  where s.id=th.subid1 and r.id=th.refid and c.id=th.classid and th.id=" + depth.ToString();
+                comm4.CommandText = "select th.hadith,r.ref,th.classid,th.num,th.page,s.subject,th.subid2,th.subid3,th.id,c.class,ClassNumber1,ClassNumber2,ClassNumber3,s.id  from thadith as th,reference as r,subject as s,classify as c  where s.id=th.subid1 and r.id=th.refid and c.id=th.classid and th.id<=" + depth.ToString() + " order by th.id desc";
                 read = comm4.ExecuteReader();
-                read.Read();
+                // Ids left by deleted rows are passed over: the nearest row below is shown, and
+                // depth follows its id. Below the first row there is none, and nothing changes.
+                if (!read.Read()) { read.Close(); depth++; pre.Enabled = false; return; }
+                depth = read.GetInt32(8);
             }
 
             else
@@ -558,8 +566,8 @@ namespace hadeeth
         }
 
         /// <summary>
-        /// Jumps to the row with the highest id from maxs and sets depth from the row count. In
-        /// both modes depth is set to the count, so with 10 rows depth becomes 10.
+        /// Jumps to the row with the highest id from maxs. In browse mode depth is set to that id;
+        /// in search mode it is set to the row count, so with 10 rows depth becomes 10.
         /// </summary>
         private void last_Click(object sender, EventArgs e)
         {
@@ -575,7 +583,10 @@ namespace hadeeth
             read2 = comm2.ExecuteReader();
             read2.Read();
             int maxx = read2.GetInt32(0);
-            depth = maxx;
+            if (search.mystring == "")
+                depth = maxseq;
+            else
+                depth = maxx;
             label12.Text = maxx.ToString();
             // The row is fetched by the max id, not by position, so it is found even when depth
             // and id differ.
@@ -643,8 +654,8 @@ namespace hadeeth
         }
 
         /// <summary>
-        /// Shows the first row: id 1 in browse mode, or column 1 of maxs in search mode. It sets
-        /// depth to 0 and isfirst, so the next click on next moves to the second row.
+        /// Shows the first row: the lowest id in browse mode, or column 1 of maxs in search mode. It
+        /// sets depth to 0 and isfirst, so the next click on next moves to the second row.
         /// </summary>
         private void first_Click(object sender, EventArgs e)
         {
@@ -652,8 +663,8 @@ namespace hadeeth
 
             if (!next.Enabled) next.Enabled = true;
             pre.Enabled = false;
-            // In browse mode the first row is assumed to have id 1.
-            string y = "select th.hadith,r.ref,th.classid,th.num,th.page,s.subject,th.subid2,th.subid3,th.id,c.class,ClassNumber1,ClassNumber2,ClassNumber3,s.id  from thadith as th,reference as r,subject as s,classify as c  where s.id=th.subid1 and r.id=th.refid and c.id=th.classid and th.id=1";
+            // In browse mode the first row is the one with the lowest id.
+            string y = "select th.hadith,r.ref,th.classid,th.num,th.page,s.subject,th.subid2,th.subid3,th.id,c.class,ClassNumber1,ClassNumber2,ClassNumber3,s.id  from thadith as th,reference as r,subject as s,classify as c  where s.id=th.subid1 and r.id=th.refid and c.id=th.classid and th.id=(select min(id) from thadith)";
             OleDbCommand comm2 = new OleDbCommand("", oleDbConnection1);
             if (search.mystring != "")
             {
@@ -730,18 +741,19 @@ namespace hadeeth
         }
 
         /// <summary>
-        /// Lets only digits and control keys into seq. The key whose hash matches the value below
-        /// loads the row with the typed id. A missing id or an empty box falls into the catch and
+        /// Lets only the digits 0 to 9, which int.Parse reads, and control keys into seq. Unless
+        /// seq is read-only, as in search mode, the key whose hash matches the value below loads
+        /// the row with the typed id. A missing id or an empty box falls into the catch and
         /// shows the "no such number" message.
         /// </summary>
         private void seq_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (!(char.IsNumber(e.KeyChar) || char.IsControl(e.KeyChar)))
+            if (!((e.KeyChar >= '0' && e.KeyChar <= '9') || char.IsControl(e.KeyChar)))
             {
                 e.Handled = true;
             }
             else
-                if (e.KeyChar.GetHashCode() == 851981)
+                if (e.KeyChar.GetHashCode() == 851981 && !seq.ReadOnly)
                 {
                     try
                     {
@@ -800,10 +812,11 @@ namespace hadeeth
                         label12.Text = (seq.Text);
                         // Later next and pre clicks continue from the typed id.
                         depth = int.Parse(seq.Text);
-                        next.Enabled = false; pre.Enabled = true;
+                        next.Enabled = true; pre.Enabled = true;
                     }
                     catch (Exception)
                     {
+                        if (read2 != null) read2.Close();
                         MessageBox.Show("لا يوجد حديث له هذا الرقم التسلسلي", "", MessageBoxButtons.OK, MessageBoxIcon.Warning);
 
                     }
@@ -873,10 +886,11 @@ namespace hadeeth
                 read2.Close();
                 label12.Text = (seq.Text);
                 depth = int.Parse(seq.Text);
-                next.Enabled = false; pre.Enabled = true;
+                next.Enabled = true; pre.Enabled = true;
             }
             catch (Exception)
             {
+                if (read2 != null) read2.Close();
                 MessageBox.Show("لا يوجد حديث له هذا الرقم التسلسلي", "", MessageBoxButtons.OK, MessageBoxIcon.Warning);
 
             }
@@ -884,12 +898,12 @@ namespace hadeeth
         }
 
         /// <summary>
-        /// Shared digit-only filter for num, page and class1 to class3. Control keys pass, so
-        /// backspace works.
+        /// Shared filter for num, page and class1 to class3: only the digits 0 to 9, which int.Parse
+        /// reads, and control keys pass, so backspace works.
         /// </summary>
         private void num_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (!(char.IsNumber(e.KeyChar) || char.IsControl(e.KeyChar)))
+            if (!((e.KeyChar >= '0' && e.KeyChar <= '9') || char.IsControl(e.KeyChar)))
             {
                 e.Handled = true;
                
@@ -898,11 +912,12 @@ namespace hadeeth
 
         /// <summary>
         /// search.mystring is static state, so it is cleared here. Otherwise the next time the form
-        /// opens it would start in search mode again.
+        /// opens it would start in search mode again. The connection opened at load is closed.
         /// </summary>
         private void newhadeeth_FormClosed(object sender, FormClosedEventArgs e)
         {
             search.mystring = "";
+            oleDbConnection1.Close();
         }
 
         private void hadithtext_KeyPress(object sender, KeyPressEventArgs e)
@@ -970,7 +985,8 @@ namespace hadeeth
         /// <summary>
         /// Draws lines 15 pixels apart from the top margin and asks for another page when the
         /// bottom margin is reached. For example, a margin area 900 pixels tall holds 60 lines per
-        /// page.
+        /// page. A line wider than the margins wraps within them, and the next line starts below
+        /// its last row.
         /// </summary>
         private void OnPrintPage(System.Object sender, System.Drawing.Printing.PrintPageEventArgs e)
         {
@@ -978,19 +994,24 @@ namespace hadeeth
             int y = e.MarginBounds.Top;
 
             Brush brush = new SolidBrush(richTextBox1.ForeColor);
+            // Rows of a wrapped line are drawn whole, not cut at the edge of their measured box.
+            StringFormat format = new StringFormat(StringFormatFlags.NoClip);
 
             while (linesPrinted < lines.Length)
             {
+                SizeF size = e.Graphics.MeasureString(lines[linesPrinted], richTextBox1.Font, e.MarginBounds.Width);
                 e.Graphics.DrawString(lines[linesPrinted++],
-                    richTextBox1.Font, brush, x, y);
-                y += 15;
+                    richTextBox1.Font, brush, new RectangleF(x, y, e.MarginBounds.Width, size.Height), format);
+                y += Math.Max(15, (int)Math.Ceiling(size.Height));
 
                 if (y >= e.MarginBounds.Bottom)
                 {
                     e.HasMorePages = true;
+                    brush.Dispose(); format.Dispose();
                     return;
                 }
             }
+            brush.Dispose(); format.Dispose();
 
             // Reset so the next print or preview starts again from the first line.
             linesPrinted = 0;
@@ -1450,7 +1471,7 @@ namespace hadeeth
             // 
             // printDocument1
             // 
-            this.printDocument1.OriginAtMargins = true;
+            this.printDocument1.OriginAtMargins = false;
             this.printDocument1.PrintPage += new System.Drawing.Printing.PrintPageEventHandler(this.OnPrintPage);
             this.printDocument1.BeginPrint += new System.Drawing.Printing.PrintEventHandler(this.OnBeginPrint);
             // 

@@ -133,7 +133,9 @@ namespace hadeeth
                 }
                 if ((this.subject.Text != "") && (this.subject.Text != "-------"))
                 {
-                    this.cond = this.cond + " and subid1 =" + this.subject.SelectedValue;
+                    // A typed subject that is not in the list has no value; like NumberLiteral,
+                    // Null then matches no rows rather than breaking the statement.
+                    this.cond = this.cond + " and subid1 =" + (this.subject.SelectedValue ?? "Null");
                 }
                 if (this.hnum.Text != "")
                 {
@@ -199,7 +201,10 @@ namespace hadeeth
                 resultcount = " select count(h.id) from thadith as h,reference as r,subject as s,classify as c where  " + this.condall + " and s.id=h.subid1 and r.id=h.refid and c.id=h.classid";
                 maxmin = " select max(h.id),min(h.id) from thadith as h,reference as r,subject as s,classify as c where  " + this.condall + " and s.id=h.subid1 and r.id=h.refid and c.id=h.classid";
                 selected = this.fword.Text;
-                new newhadeeth().ShowDialog();
+                using (newhadeeth results = new newhadeeth())
+                {
+                    results.ShowDialog();
+                }
             }
         }
 
@@ -276,9 +281,10 @@ namespace hadeeth
 
         private void cid_KeyPress(object sender, KeyPressEventArgs e)
         {
-            // This handler is shared by cid, hnum and pnum. Only digits and control keys such as
-            // backspace are allowed through, although pasted text can still get past it.
-            if (!(char.IsNumber(e.KeyChar) || char.IsControl(e.KeyChar)))
+            // This handler is shared by cid, hnum and pnum. Only the digits 0 to 9, which
+            // NumberLiteral reads, and control keys such as backspace are allowed through,
+            // although pasted text can still get past it.
+            if (!((e.KeyChar >= '0' && e.KeyChar <= '9') || char.IsControl(e.KeyChar)))
             {
                 e.Handled = true;
             }
@@ -630,16 +636,16 @@ namespace hadeeth
                     {
                         this.cond = this.cond + " and hadith like  '%" + this.tword.Text.Replace("'", "''") + "%' ";
                     }
-                    // When there is no first word, cond would otherwise start with " and". The
-                    // subject clause is therefore written with or without a leading "and",
-                    // depending on whether a first word was given.
-                    if ((this.subject.Text != "") && ((this.fword.Text != "") && (this.subject.Text != "-------")))
+                    // The subject clause is written with or without a leading "and", depending on
+                    // whether a clause comes before it. A typed subject that is not in the list
+                    // gives Null, which matches no rows.
+                    if ((this.subject.Text != "") && ((this.cond != "") && (this.subject.Text != "-------")))
                     {
-                        this.cond = this.cond + " and subid1 =" + this.subject.SelectedValue;
+                        this.cond = this.cond + " and subid1 =" + (this.subject.SelectedValue ?? "Null");
                     }
-                    if (((this.subject.Text != "") && (this.fword.Text == "")) && (this.subject.Text != "-------"))
+                    if (((this.subject.Text != "") && (this.cond == "")) && (this.subject.Text != "-------"))
                     {
-                        this.cond = this.cond + " subid1 =" + this.subject.SelectedValue;
+                        this.cond = this.cond + " subid1 =" + (this.subject.SelectedValue ?? "Null");
                     }
                     if (this.hnum.Text != "")
                     {
@@ -648,6 +654,11 @@ namespace hadeeth
                     if (this.pnum.Text != "")
                     {
                         this.cond = this.cond + " and page= " + NumberLiteral(this.pnum.Text);
+                    }
+                    // With no first word the first clause still starts with "and", which is dropped.
+                    if (this.cond.StartsWith(" and"))
+                    {
+                        this.cond = this.cond.Substring(4);
                     }
                     // Sources map to refids as in the main search: index+1 below 15, index+2 on.
                     for (i = 0; i < this.cl1.CheckedItems.Count; i++)
@@ -705,7 +716,11 @@ namespace hadeeth
                     mystring = "select th.hadith,r.ref,th.classid,th.num,th.page,s.subject,th.subid2,th.subid3,th.id,c.class,ClassNumber1,ClassNumber2,ClassNumber3  from thadith as th,tree as tr ,reference as r,subject as s,classify as c   where " + this.condall + "  tr.id=" + e.Node.Name + " and (th.ClassNumber1=tr.id or th.ClassNumber2=tr.id or th.ClassNumber3=tr.id )and  s.id=th.subid1 and r.id=th.refid and c.id=th.classid order by th.id";
                     resultcount = "select count(th.id) from thadith as th,tree as tr ,reference as r,subject as s,classify as c   where " + this.condall + "  tr.id=" + e.Node.Name + " and (th.ClassNumber1=tr.id or th.ClassNumber2=tr.id or th.ClassNumber3=tr.id )and  s.id=th.subid1 and r.id=th.refid and c.id=th.classid";
                     maxmin = "select max(th.id),min(th.id) from thadith as th,tree as tr ,reference as r,subject as s,classify as c   where " + this.condall + "  tr.id=" + e.Node.Name + " and (th.ClassNumber1=tr.id or th.ClassNumber2=tr.id or th.ClassNumber3=tr.id )and  s.id=th.subid1 and r.id=th.refid and c.id=th.classid";
-                    new newhadeeth().ShowDialog();
+                    selected = this.fword.Text;
+                    using (newhadeeth results = new newhadeeth())
+                    {
+                        results.ShowDialog();
+                    }
                 }
             }
         }

@@ -42,6 +42,11 @@ namespace System.Data.OleDb
         {
             sqlite.Open();
         }
+
+        public void Close()
+        {
+            sqlite.Close();
+        }
     }
 
     public class OleDbCommand

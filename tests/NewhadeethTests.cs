@@ -1,5 +1,6 @@
 using System;
 using System.Diagnostics;
+using System.Drawing;
 using System.Drawing.Printing;
 using System.IO;
 using System.Linq;
@@ -42,6 +43,26 @@ namespace hadeeth.Tests
             Assert.AreEqual("الصيام", Text(form, "sub1"));
             Modal(() => Click(form, "button3"));
             Assert.AreEqual(5L, Sql("select subid1 from thadith where id=2"));
+            Click(form, "pre");
+            AssertShows(form, "1", "نص تجريبي أول");
+            Assert.IsFalse(Get<Button>(form, "pre").Enabled);
+        }
+
+        [Test]
+        public void Stepping_passes_over_the_ids_of_deleted_rows()
+        {
+            Sql("delete from thadith where id=3");
+            newhadeeth form = Open();
+            Modal(() => { Click(form, "next"); Click(form, "next"); });
+            Assert.IsEmpty(messages);
+            AssertShows(form, "4", "نص تجريبي رابع");
+            Click(form, "pre");
+            AssertShows(form, "2", "نص تجريبي ثان");
+            Click(form, "last");
+            Click(form, "pre");
+            AssertShows(form, "5", "نص تجريبي خامس");
+            Get<TextBox>(form, "seq").Text = "1";
+            Click(form, "go");
             Click(form, "pre");
             AssertShows(form, "1", "نص تجريبي أول");
             Assert.IsFalse(Get<Button>(form, "pre").Enabled);
@@ -204,6 +225,25 @@ namespace hadeeth.Tests
                 Assert.AreSame(Field(form, "printDocument1"), preview.Document);
                 Assert.AreEqual(Text(form, "hadithtext"), ((string[])Field(form, "lines"))[2]);
             }
+        }
+
+        [Test]
+        public void A_narration_wider_than_the_page_wraps_within_the_margins()
+        {
+            newhadeeth form = Open();
+            Get<RichTextBox>(form, "hadithtext").Text = string.Join(" ", Enumerable.Repeat("نص تجريبي طويل", 60));
+            Modal(() => Click(form, "button5"));
+            PrintDocument document = (PrintDocument)Field(form, "printDocument1");
+            Rectangle margins = Rectangle.Empty;
+            document.PrintPage += (sender, e) => margins = e.MarginBounds;
+            PreviewPrintController controller = new PreviewPrintController();
+            document.PrintController = controller;
+            document.Print();
+            Bitmap page = new Bitmap(controller.GetPreviewPageInfo()[0].Image);
+            Func<int, int, int, int, bool> ink = (left, top, right, bottom) =>
+                Enumerable.Range(left, right - left).Any(x => Enumerable.Range(top, bottom - top).Any(y => page.GetPixel(x, y).GetBrightness() < 0.5));
+            Assert.IsFalse(ink(margins.Right + 2, 0, page.Width, page.Height), "text past the right margin");
+            Assert.IsTrue(ink(margins.Left, margins.Top + 60, margins.Right, margins.Top + 90), "the text was not wrapped");
         }
 
         [Test]

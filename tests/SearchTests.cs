@@ -77,7 +77,11 @@ namespace hadeeth.Tests
             Get<TextBox>(form, "fword").Text = "تجريبي";
             Get<TextBox>(form, "pnum").Text = "10";
             Assert.IsEmpty(Results(form));
-            Assert.AreEqual(new[] { "لا يوجد نتائج مطابقة لما تبحث عنه" }, messages);
+            Get<TextBox>(form, "pnum").Text = "";
+            Get<ComboBox>(form, "subject").Text = "موضوع غير موجود";
+            Assert.IsEmpty(Results(form));
+            Assert.IsEmpty(Results(() => ClickNode(form, new TreeNode { Name = "13" })));
+            Assert.AreEqual(Enumerable.Repeat("لا يوجد نتائج مطابقة لما تبحث عنه", 3), messages);
             Assert.IsFalse(Application.OpenForms.OfType<newhadeeth>().Any(f => f.Visible));
         }
 
@@ -126,6 +130,14 @@ namespace hadeeth.Tests
             Get<TextBox>(form, "fword").Text = "تجريبي";
             Assert.AreEqual(new[] { "2:3", "5" }, Results(() => ClickNode(form, new TreeNode { Name = "13" }), "next"));
             Check(form, "cl2", 0);
+            Assert.AreEqual(new[] { "1:5" }, Results(() => ClickNode(form, new TreeNode { Name = "13" })));
+            Check(form, "cl2", 0, false);
+            Get<TextBox>(form, "fword").Text = "";
+            Get<TextBox>(form, "pnum").Text = "55";
+            Assert.AreEqual(new[] { "1:5" }, Results(() => ClickNode(form, new TreeNode { Name = "13" })));
+            Get<TextBox>(form, "pnum").Text = "";
+            Get<TextBox>(form, "tword").Text = "الرحمة";
+            Get<ComboBox>(form, "subject").SelectedIndex = 11;
             Assert.AreEqual(new[] { "1:5" }, Results(() => ClickNode(form, new TreeNode { Name = "13" })));
         }
 
